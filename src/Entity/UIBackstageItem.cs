@@ -48,7 +48,7 @@ namespace UIDataManage.Entity
             // ValueToBool reads back. [order] is bracketed because ORDER is an SQL keyword.
             return "Update [" + GetTableName() + "] Set name = '" + ValueConvert.ToSqlText(this.Name) + "', ribbon_id = '" + this.RibbonID + "', " +
                    "caption = '" + ValueConvert.ToSqlText(this.Caption) + "', " + "[order] = '" + this.Order + "', " +
-                   "visable = '" + this.Visible.ToString() + "', enable ='" + this.Enable.ToString() + "', " +
+                   "visible = '" + this.Visible.ToString() + "', enable ='" + this.Enable.ToString() + "', " +
                    "image = '" + ValueConvert.ToSqlText(this.Image) + "', " +
                    "item_type = '" + this.ItemType + "', " +
                    "shortcut = '" + this.Shortcut + "', " +

@@ -19,8 +19,8 @@ namespace UIDataManage.Entity
 
 
         /// <summary>
-        /// Maps the row into the item. The enabled flag is read from the column "enable", while the
-        /// update writes "enabled".
+        /// Maps the row into the item. The enabled flag is read from the column "enable", which the
+        /// update writes too.
         /// </summary>
         public bool FillEntity(DataRow row)
         {
@@ -44,7 +44,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set name = '{1}' , item_name = '{2}' , caption = '{3}' , visable = '{4}' , enabled = '{5}' , remark = '{6}' Where id0 = {7}",
+            return string.Format("Update [{0}] Set name = '{1}' , item_name = '{2}' , caption = '{3}' , visable = '{4}' , enable = '{5}' , remark = '{6}' Where id0 = {7}",
                 GetTableName(), SqlText.Escape(this.Name), SqlText.Escape(this.ItemName), SqlText.Escape(this.Caption), this.Visable.ToString(), this.Enabled.ToString(), SqlText.Escape(this.Remark), this.ID);
         }
         public string GetDeleteCommand()

@@ -55,7 +55,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set refgroup = '{1}' , refpos = '{2}' , visible = '{3}' Where group = {4}",
+            return string.Format("Update [{0}] Set refgroup = '{1}' , refpos = '{2}' , visible = '{3}' Where [group] = {4}",
                 GetTableName(), 
                 this.RefGroup, 
                 this.RefPos, 
@@ -65,7 +65,7 @@ namespace UIDataManage.Entity
 
         public string GetDeleteCommand()
         {
-            return string.Format("DELETE FROM [{0}] WHERE group = {1}", 
+            return string.Format("DELETE FROM [{0}] WHERE [group] = {1}", 
                 GetTableName(), 
                 this.Group);
         }

@@ -28,10 +28,12 @@ namespace UIDataManage.Entity
             return true;
         }
         /// <summary>
-        /// Does not change Visable, so visibility edits must set the property directly.
+        /// Changes only the in-memory flag. GetSaveCommand must run for the change to reach the
+        /// table.
         /// </summary>
         public bool SetVisable(bool visable)
         {
+            this.Visable = visable;
             return true;
         }
         public string GetSaveCommand()

@@ -40,7 +40,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set group = '{1}', source = '{2}', visible = '{3}' Where id0 = {4}", GetTableName(), SqlText.Escape(this.GroupName), SqlText.Escape(this.ResourceSource), this.Visible.ToString(), this.ID);
+            return string.Format("Update [{0}] Set [group] = '{1}', source = '{2}', visible = '{3}' Where id0 = {4}", GetTableName(), SqlText.Escape(this.GroupName), SqlText.Escape(this.ResourceSource), this.Visible.ToString(), this.ID);
         }
         public string GetDeleteCommand()
         {

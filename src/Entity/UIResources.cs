@@ -68,7 +68,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set group = '{1}', name = '{2}', source = '{3}', type = '{4}', activate = '{5}', remark = '{6}' Where id0 = {7}", GetTableName(), SqlText.Escape(this.Group), SqlText.Escape(this.Name), SqlText.Escape(this.Source), SqlText.Escape(this.TypeString), this.Activate.ToString(), SqlText.Escape(this.Remark), this.ID);
+            return string.Format("Update [{0}] Set [group] = '{1}', name = '{2}', source = '{3}', type = '{4}', activate = '{5}', remark = '{6}' Where id0 = {7}", GetTableName(), SqlText.Escape(this.Group), SqlText.Escape(this.Name), SqlText.Escape(this.Source), SqlText.Escape(this.TypeString), this.Activate.ToString(), SqlText.Escape(this.Remark), this.ID);
         }
         public string GetDeleteCommand()
         {

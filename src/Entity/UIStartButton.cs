@@ -91,7 +91,7 @@ namespace UIDataManage.Entity
             // Visable is true when the entry is shown. The stored comment describes 1 as shown and
             // 0 as hidden.
             this.Visable = ValueConvert.ValueToBool(row["visable"]);
-            this.Enable = ValueConvert.ValueToBool(row["enabled"]);
+            this.Enable = ValueConvert.ValueToBool(row["enable"]);
             this.Glyph = row["glyph"].ToString();
             this.LargeGlyph = row["large_glyph"].ToString();
             this.Remark = row["remark"].ToString();
@@ -115,7 +115,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set name = '{1}', ribbon_id = '{2}', caption = '{3}', visable = '{4}', enable ='{5}', glyph = '{6}', large_glyph = '{7}', remark = '{8}', item_type = '{9}', order = '{10}', shortcut = '{11}', function_id = '{12}', is_new_group = '{13}' Where id0 ={14}",
+            return string.Format("Update [{0}] Set name = '{1}', ribbon_id = '{2}', caption = '{3}', visable = '{4}', enable ='{5}', glyph = '{6}', large_glyph = '{7}', remark = '{8}', item_type = '{9}', [order] = '{10}', shortcut = '{11}', function_id = '{12}', is_new_group = '{13}' Where id0 ={14}",
                 this.GetTableName(), SqlText.Escape(this.Name), this.RibbonID, SqlText.Escape(this.Caption), this.Visable.ToString(), this.Enable.ToString(), SqlText.Escape(this.Glyph), SqlText.Escape(this.LargeGlyph), SqlText.Escape(this.Remark), this.ItemType, this.Order, this.Shortcut, this.FunctionID, this.IsNewGroup.ToString(), this.ID);
         }
 
