@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using UIDataManage.Entity;
+using Xunit;
+
+namespace UIDataManage.Tests
+{
+    [Collection("Database")]
+    public class DataManageTests
+    {
+        [Fact]
+        public void SaveInsertsNewControlsAndFuncations()
+        {
+            Assert.True(DataManage<UIControl>.SaveAllEntityList(new List<UIControl>
+            {
+                new UIControl { ID = 1, Name = "btnOpen", GroupID = 3, TypeID = 1, OrderIndex = 4, ParentCtrlID = 5, FuncationID = 6, Enabled = true, Visable = true, Glyph = "open.png", Caption = "Open 'file'", BeginGroup = true },
+            }));
+            Assert.True(DataManage<UIFuncation>.SaveAllEntityList(new List<UIFuncation>
+            {
+                new UIFuncation { ID = 2, Name = "OpenFile", ObjID = 8, ObjCode = "MainForm", MethodName = "Open", Param = "-r", IsMainFormMethod = true, Remark = "it's main" },
+            }));
+
+            List<UIControl> controls;
+            Assert.True(DataManage<UIControl>.GetAllEntityList(out controls));
+            UIControl control = Assert.Single(controls);
+            Assert.Equal(new object[] { 1, "btnOpen", 3, 1, ControlType.Button, 4, 5, 6, true, true, "open.png", "Open 'file'", true, false },
+                new object[] { control.ID, control.Name, control.GroupID, control.TypeID, control.CtrlType, control.OrderIndex, control.ParentCtrlID, control.FuncationID, control.Enabled, control.Visable, control.Glyph, control.Caption, control.BeginGroup, control.IsNew });
+
+            List<UIFuncation> funcations;
+            Assert.True(DataManage<UIFuncation>.GetAllEntityList(out funcations));
+            UIFuncation funcation = Assert.Single(funcations);
+            Assert.Equal(new object[] { 2, "OpenFile", 8, "MainForm", "Open", "-r", true, "it's main", false },
+                new object[] { funcation.ID, funcation.Name, funcation.ObjID, funcation.ObjCode, funcation.MethodName, funcation.Param, funcation.IsMainFormMethod, funcation.Remark, funcation.IsNew });
+
+            Assert.True(DataManage<UIControl>.DeleteEntityList(controls));
+            Assert.True(DataManage<UIFuncation>.DeleteEntityList(funcations));
+        }
+
+        [Fact]
+        public void SaveRollsBackTheWholeListWhenOneStatementFails()
+        {
+            List<UIControl> list = new List<UIControl> { new UIControl { ID = 10 }, new UIControl { ID = 11 }, new UIControl { ID = 10 } };
+
+            Assert.False(DataManage<UIControl>.SaveAllEntityList(list));
+
+            List<UIControl> stored;
+            Assert.False(DataManage<UIControl>.GetAllEntityList(out stored));
+            Assert.Empty(stored);
+        }
+    }
+}
