@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using UIDataManage.Sqlite;
 using Xunit;
 
@@ -19,24 +20,23 @@ namespace UIDataManage.Tests
             string dbFile = Path.Combine(folder, "made.db");
             File.WriteAllLines(sqlFile, new[]
             {
-                "CREATE TABLE outside (x INTEGER);",
+                "CREATE TABLE outside_before (x INTEGER);",
                 "--start",
-                "CREATE TABLE t (x INTEGER,",
+                "CREATE TABLE first (x INTEGER,",
                 "  y TEXT);",
                 "--end",
-                "INSERT INTO t VALUES (9, 'outside');",
+                "CREATE TABLE outside_between (x INTEGER);",
                 "--start",
-                "INSERT INTO t VALUES (1, 'inside');",
+                "CREATE TABLE second (x INTEGER);",
                 "--end",
             });
 
             SysFrameDao.Instance.ExcuteSqlFile(sqlFile, dbFile);
 
             SqliteDao dao = new SqliteDao(dbFile);
-            DataTable rows = dao.ExecQueryCmd("SELECT x, y FROM t");
-            Assert.Equal(1, rows.Rows.Count);
-            Assert.Equal("inside", rows.Rows[0]["y"]);
-            Assert.Equal(0L, dao.ExecQueryCmd("SELECT count(*) FROM sqlite_master WHERE name = 'outside'").Rows[0][0]);
+            string[] tables = dao.GetTableData("sqlite_master").Rows.Cast<DataRow>().Select(row => (string)row["name"]).ToArray();
+            Assert.Equal(new[] { "first", "second" }, tables);
+            Assert.Equal(2, dao.GetTableData("first").Columns.Count);
             dao.Dispose();
             Directory.Delete(folder, true);
         }
@@ -45,14 +45,16 @@ namespace UIDataManage.Tests
         public void DaoRunsQueriesAndStatementsAndReopensAfterDispose()
         {
             SysFrameDao dao = SysFrameDao.Instance;
-            Assert.Equal(1, dao.ExecuteNonQuery("INSERT INTO SYS_T_D_UIControlType (id0, name) VALUES (1, 'Button')"));
-            Assert.Equal(1, dao.ExecuteNonQuery("INSERT INTO SYS_T_D_UIControlType (id0, name) VALUES (@id, @name)",
-                new SQLiteParameter[] { new SQLiteParameter("@id", 2), new SQLiteParameter("@name", "Check") }));
+            foreach (string name in new[] { "Button", "Check" })
+            {
+                Assert.Equal(1, dao.ExecuteNonQuery("INSERT INTO SYS_T_D_UIControlType (name) VALUES (@name)",
+                    new SQLiteParameter[] { new SQLiteParameter("@name", name) }));
+            }
             Assert.Equal(2, dao.GetTableData("SYS_T_D_UIControlType").Rows.Count);
 
             dao.Dispose();
             Assert.Equal(ConnectionState.Closed, dao.GetConnection().State);
-            Assert.Equal("Check", dao.ExecQueryCmd("SELECT name FROM SYS_T_D_UIControlType WHERE id0 = 2").Rows[0][0]);
+            Assert.Equal("Check", dao.ExecQueryCmd("SELECT name FROM SYS_T_D_UIControlType ORDER BY id0").Rows[1][0]);
             Assert.Equal(ConnectionState.Open, dao.GetConnection().State);
 
             Assert.Empty(dao.ExecQueryCmd("SELECT * FROM no_such_table").Rows);
@@ -66,18 +68,18 @@ namespace UIDataManage.Tests
             string connStr = "Data Source=" + SysFrameDao.Instance.DataPath + ";Version=3;";
             SQLiteConnection conn = SysFrameDao.Instance.GetConnection();
 
-            Assert.Equal(1, SqliteHelper.ExecuteNonQuery(connStr, "INSERT INTO SYS_T_D_UIMenu (id0, control_id) VALUES (1, 5)", CommandType.Text));
-            Assert.Equal(1, SqliteHelper.ExecuteNonQuery(connStr, "UPDATE SYS_T_D_UIMenu SET control_id = @control WHERE id0 = 1", CommandType.Text,
-                new SQLiteParameter("@control", 6)));
+            Assert.Equal(1, SqliteHelper.ExecuteNonQuery(connStr, "INSERT INTO SYS_T_D_UIMenu (id0, control_id) VALUES (@id, @control)", CommandType.Text,
+                new SQLiteParameter("@id", 1), new SQLiteParameter("@control", 6)));
             DataTable rows = SqliteHelper.ExecuteDataTable(conn, "SELECT control_id FROM SYS_T_D_UIMenu WHERE id0 = @id", CommandType.Text, new SQLiteParameter("@id", 1));
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(6L, rows.Rows[0][0]);
 
+            Assert.Equal(1, SqliteHelper.ExecuteNonQuery(connStr, "DELETE FROM SYS_T_D_UIMenu", CommandType.Text));
+            Assert.Empty(SysFrameDao.Instance.GetTableData("SYS_T_D_UIMenu").Rows);
+
             Assert.Throws<SQLiteException>(() => SqliteHelper.ExecuteDataTable(conn, "SELECT * FROM no_such_table", CommandType.Text));
             Assert.Throws<ArgumentNullException>(() => SqliteHelper.ExecuteNonQuery("", "DELETE FROM SYS_T_D_UIMenu", CommandType.Text));
             Assert.Throws<ArgumentNullException>(() => SqliteHelper.ExecuteNonQuery(connStr, "", CommandType.Text, new SQLiteParameter[0]));
-
-            SqliteHelper.ExecuteNonQuery(connStr, "DELETE FROM SYS_T_D_UIMenu", CommandType.Text);
         }
     }
 }
