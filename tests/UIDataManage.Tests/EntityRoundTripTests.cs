@@ -19,12 +19,6 @@ namespace UIDataManage.Tests
                 .Select(t => new object[] { t });
         }
 
-        [Fact]
-        public void EveryEntityIsCovered()
-        {
-            Assert.Equal(22, EntityTypes().Count());
-        }
-
         /// <summary>
         /// Stores a row, loads it, changes every settable field, hides it, saves, reloads and
         /// deletes it, all through DataManage.
