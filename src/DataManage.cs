@@ -74,6 +74,14 @@ namespace UIDataManage
             // An empty list commits an empty transaction and still returns true.
             trans.Commit();
             
+            // Inserted items are stored now, so their next save updates them.
+            foreach (T item in entityList)
+            {
+                if (item is Entity.UIControl control)
+                    control.IsNew = false;
+                else if (item is Entity.UIFuncation funcation)
+                    funcation.IsNew = false;
+            }
             return true;
         }
 

@@ -50,10 +50,10 @@ namespace UIDataManage.Entity
         public bool BeginGroup { get; set; }
 
         /// <summary>
-        /// True only for instances that were never filled from a row. Filling clears it, so saving
-        /// a loaded control updates rather than inserts.
+        /// True only for instances that were never filled from a row or saved. Filling and a
+        /// committed save clear it, so saving a stored control updates rather than inserts.
         /// </summary>
-        public bool IsNew { get; private set; }
+        public bool IsNew { get; internal set; }
 
         public UIControl()
         {

@@ -16,9 +16,10 @@ namespace UIDataManage.Entity
         public bool IsMainFormMethod { get; set; }
         public string Remark { get; set; }
         /// <summary>
-        /// Set to false by FillEntity, so only instances built in code are inserted.
+        /// Set to false by FillEntity and by a committed save, so only instances built in code are
+        /// inserted, once.
         /// </summary>
-        public bool IsNew { get; private set; }
+        public bool IsNew { get; internal set; }
 
         public UIFuncation()
         {

@@ -8,16 +8,23 @@ namespace UIDataManage.Tests
     public class DataManageTests
     {
         [Fact]
-        public void SaveInsertsNewControlsAndFuncations()
+        public void SaveInsertsNewControlsAndFuncationsThenUpdatesThem()
         {
-            Assert.True(DataManage<UIControl>.SaveAllEntityList(new List<UIControl>
+            List<UIControl> newControls = new List<UIControl>
             {
-                new UIControl { ID = 1, Name = "btnOpen", GroupID = 3, TypeID = 1, OrderIndex = 4, ParentCtrlID = 5, FuncationID = 6, Enabled = true, Visable = true, Glyph = "open.png", Caption = "Open 'file'", BeginGroup = true },
-            }));
-            Assert.True(DataManage<UIFuncation>.SaveAllEntityList(new List<UIFuncation>
+                new UIControl { ID = 1, Name = "btnOpen", GroupID = 3, TypeID = 1, OrderIndex = 4, ParentCtrlID = 5, FuncationID = 6, Enabled = true, Visable = false, Glyph = "open.png", Caption = "Open 'file'", BeginGroup = true },
+            };
+            List<UIFuncation> newFuncations = new List<UIFuncation>
             {
-                new UIFuncation { ID = 2, Name = "OpenFile", ObjID = 8, ObjCode = "MainForm", MethodName = "Open", Param = "-r", IsMainFormMethod = true, Remark = "it's main" },
-            }));
+                new UIFuncation { ID = 2, Name = "OpenFile", ObjID = 8, ObjCode = "MainForm", MethodName = "Open", Param = "-r", IsMainFormMethod = true, Remark = "it's" },
+            };
+            Assert.True(DataManage<UIControl>.SaveAllEntityList(newControls));
+            Assert.True(DataManage<UIFuncation>.SaveAllEntityList(newFuncations));
+            // Saving the same instances again updates the rows they inserted.
+            newControls[0].SetVisable(true);
+            newFuncations[0].Remark = "it's main";
+            Assert.True(DataManage<UIControl>.SaveAllEntityList(newControls));
+            Assert.True(DataManage<UIFuncation>.SaveAllEntityList(newFuncations));
 
             List<UIControl> controls;
             Assert.True(DataManage<UIControl>.GetAllEntityList(out controls));
