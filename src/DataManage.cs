@@ -46,11 +46,11 @@ namespace UIDataManage
         public static bool SaveAllEntityList(List<T> entityList)
         {
             SQLiteConnection conn = SysFrameDao.Instance.GetConnection();
-            SQLiteCommand cmd = new SQLiteCommand();
+            using SQLiteCommand cmd = new SQLiteCommand();
 
             // Every statement for the list runs in one transaction, so either all items are
             // written or none are.
-            SQLiteTransaction trans = conn.BeginTransaction();
+            using SQLiteTransaction trans = conn.BeginTransaction();
             foreach (T item in entityList)
             {
                 // The command object is reused for every item. Only its text changes between
@@ -93,10 +93,10 @@ namespace UIDataManage
         public static bool DeleteEntityList(List<T> entityList)
         {
             SQLiteConnection conn = SysFrameDao.Instance.GetConnection();
-            SQLiteCommand cmd = new SQLiteCommand();
+            using SQLiteCommand cmd = new SQLiteCommand();
 
             // Deletes follow the same all-or-nothing rule as SaveAllEntityList.
-            SQLiteTransaction trans = conn.BeginTransaction();
+            using SQLiteTransaction trans = conn.BeginTransaction();
             foreach (T item in entityList)
             {
                 String sql = item.GetDeleteCommand();

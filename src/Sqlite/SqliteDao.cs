@@ -120,8 +120,10 @@ namespace UIDataManage.Sqlite
                                 isExcuteSql = false;
                                 // Each block runs without a transaction. An exception stops the
                                 // file, leaving earlier blocks applied.
-                                SQLiteCommand cmd = new SQLiteCommand(cmdText, connection);
-                                cmd.ExecuteNonQuery();
+                                using (SQLiteCommand cmd = new SQLiteCommand(cmdText, connection))
+                                {
+                                    cmd.ExecuteNonQuery();
+                                }
                                 cmdText = "";
                             }
 
