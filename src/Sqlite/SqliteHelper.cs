@@ -67,7 +67,7 @@ namespace UIDataManage.Sqlite
         }
 
         /// <summary>
-        /// 执行可以使用PreParCommand的命令
+        /// 执行可以使用PrepareCommand的命令
         /// </summary>
         /// <param name="connectionString"></param>
         /// <param name="commandText"></param>
@@ -142,13 +142,13 @@ namespace UIDataManage.Sqlite
             return result;
         }
 
-        public static DataTable ExecuteDataTable(SQLiteConnection connectionString, SQLiteCommand cmd)
+        public static DataTable ExecuteDataTable(SQLiteConnection conn, SQLiteCommand cmd)
         {
             DataSet ds = new DataSet();
             DataTable dt = new DataTable();
             SQLiteTransaction trans = null;
             // Reads run without a transaction.
-            PrepareCommand(cmd, connectionString, ref trans, false, cmd.CommandType, cmd.CommandText, null);
+            PrepareCommand(cmd, conn, ref trans, false, cmd.CommandType, cmd.CommandText, null);
             try
             {
                 SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
@@ -165,10 +165,10 @@ namespace UIDataManage.Sqlite
             return dt;
         }
 
-        public static DataTable ExecuteDataTable(SQLiteConnection connectionString, string commandText, CommandType commandType, params SQLiteParameter[] cmdParms)
+        public static DataTable ExecuteDataTable(SQLiteConnection conn, string commandText, CommandType commandType, params SQLiteParameter[] cmdParms)
         {
-            if (connectionString == null)
-                throw new ArgumentNullException("connectionString");
+            if (conn == null)
+                throw new ArgumentNullException("conn");
             if (commandText == null || commandText.Length == 0)
                 throw new ArgumentNullException("commandText");
 
@@ -176,7 +176,7 @@ namespace UIDataManage.Sqlite
             DataTable dt = new DataTable();
             SQLiteCommand cmd = new SQLiteCommand();
             SQLiteTransaction trans = null;
-            PrepareCommand(cmd, connectionString, ref trans, false, commandType, commandText, cmdParms);
+            PrepareCommand(cmd, conn, ref trans, false, commandType, commandText, cmdParms);
             try
             {
                 SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
