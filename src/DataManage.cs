@@ -55,8 +55,7 @@ namespace UIDataManage
             {
                 // The command object is reused for every item. Only its text changes between
                 // items.
-                String sql = item.GetSaveCommand();
-                cmd.CommandText = sql;
+                cmd.CommandText = item.GetSaveCommand();
                 cmd.Transaction = trans;
                 try
                 {
@@ -99,8 +98,7 @@ namespace UIDataManage
             using SQLiteTransaction trans = conn.BeginTransaction();
             foreach (T item in entityList)
             {
-                String sql = item.GetDeleteCommand();
-                cmd.CommandText = sql;
+                cmd.CommandText = item.GetDeleteCommand();
                 cmd.Transaction = trans;
                 try
                 {

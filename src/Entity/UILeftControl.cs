@@ -79,7 +79,7 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set name = '{1}' , obj_id = {2} , obj_code = '{3}' , text = '{4}' , enabled = '{5}' , image = '{6}' , order_Index = '{7}' , visable = '{8}' Where id0 = {9}", new object[]{
+            return string.Format("Update [{0}] Set name = '{1}' , obj_id = {2} , obj_code = '{3}' , text = '{4}' , enabled = '{5}' , image = '{6}' , order_Index = '{7}' , visable = '{8}' Where id0 = {9}",
                 this.GetTableName(),
                 SqlText.Escape(this.Name), 
                 this.ObjID, 
@@ -89,7 +89,7 @@ namespace UIDataManage.Entity
                 SqlText.Escape(this.Image), 
                 this.OrderIndex, 
                 this.Visable.ToString(),
-                this.ID});
+                this.ID);
         }
         /// <summary>
         /// Removes only the row matching ID. An ID of zero matches only a row stored with id0 = 0.

@@ -41,10 +41,10 @@ namespace UIDataManage.Entity
         /// </summary>
         public string GetSaveCommand()
         {
-            return string.Format("Update [{0}] Set control_id = {1} Where id0 = {2}", new object[]{
+            return string.Format("Update [{0}] Set control_id = {1} Where id0 = {2}",
                 GetTableName(), 
                 this.ControlID,
-                this.ID});
+                this.ID);
         }
 
         public string GetDeleteCommand()

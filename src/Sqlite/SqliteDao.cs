@@ -48,8 +48,7 @@ namespace UIDataManage.Sqlite
                     return null;
                 }
 
-                string connStr = string.Format("Data Source={0};Version=3;", DataPath);
-                conn = new SQLiteConnection(connStr);
+                conn = new SQLiteConnection(string.Format("Data Source={0};Version=3;", DataPath));
                 if (conn.State != ConnectionState.Open)
                 {
                     conn.Open();     //初始化连接，并且打开
