@@ -12,7 +12,7 @@ namespace UIDataManage.Tests
         {
             List<UIControl> newControls = new List<UIControl>
             {
-                new UIControl { ID = 1, Name = "btnOpen", GroupID = 3, TypeID = 1, OrderIndex = 4, ParentCtrlID = 5, FuncationID = 6, Enabled = true, Visable = false, Glyph = "open.png", Caption = "Open 'file'", BeginGroup = true },
+                new UIControl { ID = 1, Name = "btnOpen", GroupID = 3, TypeID = (int)ControlType.Button, OrderIndex = 4, ParentCtrlID = 5, FuncationID = 6, Enabled = true, Visable = false, Glyph = "open.png", Caption = "Open 'file'", BeginGroup = true },
             };
             List<UIFuncation> newFuncations = new List<UIFuncation>
             {
@@ -29,7 +29,7 @@ namespace UIDataManage.Tests
             List<UIControl> controls;
             Assert.True(DataManage<UIControl>.GetAllEntityList(out controls));
             UIControl control = Assert.Single(controls);
-            Assert.Equal(new object[] { 1, "btnOpen", 3, 1, ControlType.Button, 4, 5, 6, true, true, "open.png", "Open 'file'", true, false },
+            Assert.Equal(new object[] { 1, "btnOpen", 3, (int)ControlType.Button, ControlType.Button, 4, 5, 6, true, true, "open.png", "Open 'file'", true, false },
                 new object[] { control.ID, control.Name, control.GroupID, control.TypeID, control.CtrlType, control.OrderIndex, control.ParentCtrlID, control.FuncationID, control.Enabled, control.Visable, control.Glyph, control.Caption, control.BeginGroup, control.IsNew });
 
             List<UIFuncation> funcations;
